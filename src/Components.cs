@@ -35,7 +35,7 @@ namespace RegisterComponents
             startInfo.CreateNoWindow = true;
             // CreateNoWindow only takes effect when UseShellExecute is false.
             startInfo.UseShellExecute = false;
-            startInfo.Arguments = @"call '" + path + " com-objekte registrieren.bat'";
+            startInfo.Arguments = @"/c call """ + path + @"com-objekte registrieren.bat""";
             process.StartInfo = startInfo;
             process.Start();
             // Blocks until cmd.exe exits, so the constructor returns only after the registration

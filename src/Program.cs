@@ -1,0 +1,10 @@
+namespace RegisterComponents
+{
+    public class Program
+    {
+        public static void Main()
+        {
+            new Components();
+        }
+    }
+}

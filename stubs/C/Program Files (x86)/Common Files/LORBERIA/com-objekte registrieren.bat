@@ -1,0 +1,2 @@
+: stand-in for the installed registration script
+echo Registering the COM components
