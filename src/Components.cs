@@ -21,14 +21,14 @@ namespace RegisterComponents
         public static void ExecuteBat()
         {
             var startInfo = new ProcessStartInfo();
-            var process = new Process();
+            using var process = new Process();
 
             var path = string.Empty;
 
             path = @"C:\Program Files (x86)\Common Files\LORBERIA\";
 
             // Does nothing if the folder already exists, so repeated runs do not fail here.
-            Directory.CreateDirectory(@"D:\Test");
+            Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "Test"));
 
             startInfo.WindowStyle = ProcessWindowStyle.Minimized;
             startInfo.FileName = "cmd.exe";
